@@ -129,14 +129,18 @@ namespace UnityEngine {
 	// outlives the process as on a device.
 	public static class PlayerPrefs {
 		private static string path = "PlayerPrefs.txt";
+		// Read from the file once, on first use; every SetInt writes it back.
+		private static Dictionary<string, int> values;
 
 		private static Dictionary<string, int> Read(){
-			Dictionary<string, int> values = new Dictionary<string, int>();
-			if (File.Exists(path)) {
-				foreach (string line in File.ReadAllLines(path)) {
-					int at = line.IndexOf('=');
-					if (at > 0) {
-						values[line.Substring(0, at)] = int.Parse(line.Substring(at + 1), CultureInfo.InvariantCulture);
+			if (values == null) {
+				values = new Dictionary<string, int>();
+				if (File.Exists(path)) {
+					foreach (string line in File.ReadAllLines(path)) {
+						int at = line.IndexOf('=');
+						if (at > 0) {
+							values[line.Substring(0, at)] = int.Parse(line.Substring(at + 1), CultureInfo.InvariantCulture);
+						}
 					}
 				}
 			}
@@ -152,8 +156,7 @@ namespace UnityEngine {
 		}
 
 		public static void SetInt(string key, int value){
-			Dictionary<string, int> values = Read();
-			values[key] = value;
+			Read()[key] = value;
 			List<string> lines = new List<string>();
 			foreach (KeyValuePair<string, int> pair in values) {
 				lines.Add(pair.Key + "=" + pair.Value.ToString(CultureInfo.InvariantCulture));
