@@ -67,15 +67,12 @@ public static class Scene {
 	// Sets a public int field of ItemManager or MoveManager, as Unity's inspector does.
 	static void Set(ItemManager manager, string name, int value){
 		MoveManager move = GameObject.Find("MoveManager").GetComponent<MoveManager>();
-		FieldInfo field = typeof(ItemManager).GetField(name);
-		if (field != null && field.FieldType == typeof(int)) {
-			field.SetValue(manager, value);
-			return;
-		}
-		field = typeof(MoveManager).GetField(name);
-		if (field != null && field.FieldType == typeof(int)) {
-			field.SetValue(move, value);
-			return;
+		foreach (MonoBehaviour target in new MonoBehaviour[] { manager, move }) {
+			FieldInfo field = target.GetType().GetField(name);
+			if (field != null && field.FieldType == typeof(int)) {
+				field.SetValue(target, value);
+				return;
+			}
 		}
 		Console.Error.WriteLine("no int field " + name);
 	}

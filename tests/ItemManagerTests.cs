@@ -7,8 +7,7 @@ public class ItemManagerTests {
 
 	// A clean room: loaded as the start loads it, started, then All so no saved progress leaks in.
 	ItemManager Room(){
-		ItemManager m = Scene.Load();
-		m.gameObject.SendMessage("Start");
+		ItemManager m = Restart();
 		m.All();
 		m.gameObject.SendMessage("Update");
 		return m;
