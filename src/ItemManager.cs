@@ -125,8 +125,8 @@ public class ItemManager : MonoBehaviour {
 
 
 	/// <summary>
-	/// Clears all saved inventory and progress flags and persists the zeros at once. The orb,
-	/// ladder and NoBack_In fields are left as they are.
+	/// Clears all saved inventory and progress flags and the two ladders, and persists the zeros at
+	/// once. The orb and NoBack_In fields are left as they are.
 	/// </summary>
 	public void All(){
 		haveItem1=0;
