@@ -199,249 +199,188 @@ public class ItemManager : MonoBehaviour {
 	void Start () {
 		// Only an exact stored 1 sets a flag. A missing key reads as 0 and leaves the field at its
 		// default.
-		int key = PlayerPrefs.GetInt("KEY_HAVEITEM1", 0);
-		if (key == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM1", 0) == 1) {
 			haveItem1=1;
 		}
-		int key2 = PlayerPrefs.GetInt("KEY_HAVEITEM2", 0);
-		if (key2 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM2", 0) == 1) {
 			haveItem2=1;
 		}
-		int key3 = PlayerPrefs.GetInt("KEY_HAVEITEM3", 0);
-		if (key3 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM3", 0) == 1) {
 			haveItem3=1;
 		}
-		int key4 = PlayerPrefs.GetInt("KEY_HAVEITEM4", 0);
-		if (key4 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM4", 0) == 1) {
 			haveItem4=1;
 		}
-		int key5 = PlayerPrefs.GetInt("KEY_HAVEITEM5", 0);
-		if (key5 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM5", 0) == 1) {
 			haveItem5=1;
 		}
-		int key6 = PlayerPrefs.GetInt("KEY_HAVEITEM6", 0);
-		if (key6 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM6", 0) == 1) {
 			haveItem6=1;
 		}
-		int key7 = PlayerPrefs.GetInt("KEY_HAVEITEM7", 0);
-		if (key7 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM7", 0) == 1) {
 			haveItem7=1;
 		}
-		int key8 = PlayerPrefs.GetInt("KEY_HAVEITEM8", 0);
-		if (key8 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM8", 0) == 1) {
 			haveItem8=1;
 		}
-		int key9 = PlayerPrefs.GetInt("KEY_HAVEITEM9", 0);
-		if (key9 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM9", 0) == 1) {
 			haveItem9=1;
 		}
-		int key10 = PlayerPrefs.GetInt("KEY_HAVEITEM10", 0);
-		if (key10 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM10", 0) == 1) {
 			haveItem10=1;
 		}
-		int key11 = PlayerPrefs.GetInt("KEY_HAVEITEM11", 0);
-		if (key11 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM11", 0) == 1) {
 			haveItem11=1;
 		}
-		int key12 = PlayerPrefs.GetInt("KEY_HAVEITEM12", 0);
-		if (key12 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM12", 0) == 1) {
 			haveItem12=1;
 		}
-		int key13 = PlayerPrefs.GetInt("KEY_HAVEITEM13", 0);
-		if (key13 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM13", 0) == 1) {
 			haveItem13=1;
 		}
-		int key14 = PlayerPrefs.GetInt("KEY_HAVEITEM14", 0);
-		if (key14 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM14", 0) == 1) {
 			haveItem14=1;
 		}
-		int key15 = PlayerPrefs.GetInt("KEY_HAVEITEM15", 0);
-		if (key15 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM15", 0) == 1) {
 			haveItem15=1;
 		}
-		int key16 = PlayerPrefs.GetInt("KEY_HAVEITEM16", 0);
-		if (key16 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM16", 0) == 1) {
 			haveItem16=1;
 		}
-		int key17 = PlayerPrefs.GetInt("KEY_HAVEITEM17", 0);
-		if (key17 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM17", 0) == 1) {
 			haveItem17=1;
 		}
-		int key18 = PlayerPrefs.GetInt("KEY_HAVEITEM18", 0);
-		if (key18 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM18", 0) == 1) {
 			haveItem18=1;
 		}
-		int key19 = PlayerPrefs.GetInt("KEY_HAVEITEM19", 0);
-		if (key19 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM19", 0) == 1) {
 			haveItem19=1;
 		}
-		int key20 = PlayerPrefs.GetInt("KEY_HAVEITEM20", 0);
-		if (key20 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM20", 0) == 1) {
 			haveItem20=1;
 		}
-		int key21 = PlayerPrefs.GetInt("KEY_HAVEITEM21", 0);
-		if (key21 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM21", 0) == 1) {
 			haveItem21=1;
 		}
-		int key22 = PlayerPrefs.GetInt("KEY_HAVEITEM22", 0);
-		if (key22 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM22", 0) == 1) {
 			haveItem22=1;
 		}
-		int key23 = PlayerPrefs.GetInt("KEY_HAVEITEM23", 0);
-		if (key23 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM23", 0) == 1) {
 			haveItem23=1;
 		}
-		int key24 = PlayerPrefs.GetInt("KEY_HAVEITEM24", 0);
-		if (key24 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM24", 0) == 1) {
 			haveItem24=1;
 		}
-		int key25 = PlayerPrefs.GetInt("KEY_HAVEITEM25", 0);
-		if (key25 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM25", 0) == 1) {
 			haveItem25=1;
 		}
-		int key26 = PlayerPrefs.GetInt("KEY_HAVEITEM26", 0);
-		if (key26 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM26", 0) == 1) {
 			haveItem26=1;
 		}
-		int key27 = PlayerPrefs.GetInt("KEY_HAVEITEM27", 0);
-		if (key27 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM27", 0) == 1) {
 			haveItem27=1;
 		}
-		int key28 = PlayerPrefs.GetInt("KEY_HAVEITEM28", 0);
-		if (key28 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM28", 0) == 1) {
 			haveItem28=1;
 		}
-		int key29 = PlayerPrefs.GetInt("KEY_HAVEITEM29", 0);
-		if (key29 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM29", 0) == 1) {
 			haveItem29=1;
 		}
-		int key30 = PlayerPrefs.GetInt("KEY_HAVEITEM30", 0);
-		if (key30 == 1) {
+		if (PlayerPrefs.GetInt("KEY_HAVEITEM30", 0) == 1) {
 			haveItem30=1;
 		}
 
-		int key31 = PlayerPrefs.GetInt("KEY_TANAOPEN", 0);
-		if (key31 == 1) {
+		if (PlayerPrefs.GetInt("KEY_TANAOPEN", 0) == 1) {
 			tanaopen_In=1;
 		}
-		int key32 = PlayerPrefs.GetInt("KEY_TANAOPEN2", 0);
-		if (key32 == 1) {
+		if (PlayerPrefs.GetInt("KEY_TANAOPEN2", 0) == 1) {
 			tanaopen2_In=1;
 		}
-		int key33 = PlayerPrefs.GetInt("KEY_KEY", 0);
-		if (key33 == 1) {
+		if (PlayerPrefs.GetInt("KEY_KEY", 0) == 1) {
 			key_In=1;
 		}
-		int key34 = PlayerPrefs.GetInt("KEY_KEY2", 0);
-		if (key34 == 1) {
+		if (PlayerPrefs.GetInt("KEY_KEY2", 0) == 1) {
 			key2_In=1;
 		}
-		int key35 = PlayerPrefs.GetInt("KEY_FIRE", 0);
-		if (key35 == 1) {
+		if (PlayerPrefs.GetInt("KEY_FIRE", 0) == 1) {
 			fire_In=1;
 		}
-		int key36 = PlayerPrefs.GetInt("KEY_FIRE2", 0);
-		if (key36 == 1) {
+		if (PlayerPrefs.GetInt("KEY_FIRE2", 0) == 1) {
 			fire2_In=1;
 		}
-		int key37 = PlayerPrefs.GetInt("KEY_WATER", 0);
-		if (key37 == 1) {
+		if (PlayerPrefs.GetInt("KEY_WATER", 0) == 1) {
 			water_In=1;
 		}
-		int key38 = PlayerPrefs.GetInt("KEY_WATER2", 0);
-		if (key38 == 1) {
+		if (PlayerPrefs.GetInt("KEY_WATER2", 0) == 1) {
 			water2_In=1;
 		}
-		int key39 = PlayerPrefs.GetInt("KEY_YOGORE", 0);
-		if (key39 == 1) {
+		if (PlayerPrefs.GetInt("KEY_YOGORE", 0) == 1) {
 			yogore_In=1;
 		}
-		int key40 = PlayerPrefs.GetInt("KEY_TOTTE", 0);
-		if (key40 == 1) {
+		if (PlayerPrefs.GetInt("KEY_TOTTE", 0) == 1) {
 			totte_In=1;
 		}
-		int key41 = PlayerPrefs.GetInt("KEY_TOTTE2", 0);
-		if (key41 == 1) {
+		if (PlayerPrefs.GetInt("KEY_TOTTE2", 0) == 1) {
 			totte2_In=1;
 		}
-		int key42 = PlayerPrefs.GetInt("KEY_CANDLE", 0);
-		if (key42 == 1) {
+		if (PlayerPrefs.GetInt("KEY_CANDLE", 0) == 1) {
 			candle_In=1;
 		}
-		int key43 = PlayerPrefs.GetInt("KEY_TAMA", 0);
-		if (key43 == 1) {
+		if (PlayerPrefs.GetInt("KEY_TAMA", 0) == 1) {
 			tama_In=1;
 		}
-		int key44 = PlayerPrefs.GetInt("KEY_TAMA2", 0);
-		if (key44 == 1) {
+		if (PlayerPrefs.GetInt("KEY_TAMA2", 0) == 1) {
 			tama2_In=1;
 		}
-		int key45 = PlayerPrefs.GetInt("KEY_TAMA3", 0);
-		if (key45 == 1) {
+		if (PlayerPrefs.GetInt("KEY_TAMA3", 0) == 1) {
 			tama3_In=1;
 		}
-		int key46 = PlayerPrefs.GetInt("KEY_PANEL1", 0);
-		if (key46 == 1) {
+		if (PlayerPrefs.GetInt("KEY_PANEL1", 0) == 1) {
 			panel1_In=1;
 		}
-		int key47 = PlayerPrefs.GetInt("KEY_PANEL2", 0);
-		if (key47 == 1) {
+		if (PlayerPrefs.GetInt("KEY_PANEL2", 0) == 1) {
 			panel2_In=1;
 		}
-		int key48 = PlayerPrefs.GetInt("KEY_PANEL3", 0);
-		if (key48 == 1) {
+		if (PlayerPrefs.GetInt("KEY_PANEL3", 0) == 1) {
 			panel3_In=1;
 		}
-		int key49 = PlayerPrefs.GetInt("KEY_PANEL2_1", 0);
-		if (key49 == 1) {
+		if (PlayerPrefs.GetInt("KEY_PANEL2_1", 0) == 1) {
 			panel2_1_In=1;
 		}
-		int key50 = PlayerPrefs.GetInt("KEY_PANEL2_2", 0);
-		if (key50 == 1) {
+		if (PlayerPrefs.GetInt("KEY_PANEL2_2", 0) == 1) {
 			panel2_2_In=1;
 		}
-		int key51 = PlayerPrefs.GetInt("KEY_PANEL2_3", 0);
-		if (key51 == 1) {
+		if (PlayerPrefs.GetInt("KEY_PANEL2_3", 0) == 1) {
 			panel2_3_In=1;
 		}
-		int key52 = PlayerPrefs.GetInt("KEY_RAKUGAKI", 0);
-		if (key52 == 1) {
+		if (PlayerPrefs.GetInt("KEY_RAKUGAKI", 0) == 1) {
 			rakugaki_In=1;
 		}
-		int key53 = PlayerPrefs.GetInt("KEY_NEZI", 0);
-		if (key53 == 1) {
+		if (PlayerPrefs.GetInt("KEY_NEZI", 0) == 1) {
 			nezi_In=1;
 		}
-		int key54 = PlayerPrefs.GetInt("KEY_NEZI2", 0);
-		if (key54 == 1) {
+		if (PlayerPrefs.GetInt("KEY_NEZI2", 0) == 1) {
 			nezi2_In=1;
 		}
-		int key55 = PlayerPrefs.GetInt("KEY_WINE", 0);
-		if (key55 == 1) {
+		if (PlayerPrefs.GetInt("KEY_WINE", 0) == 1) {
 			wine_In=1;
 		}
-		int key56 = PlayerPrefs.GetInt("KEY_PENTI", 0);
-		if (key56 == 1) {
+		if (PlayerPrefs.GetInt("KEY_PENTI", 0) == 1) {
 			penti_In=1;
 		}
-		int key57 = PlayerPrefs.GetInt("KEY_YOHANE", 0);
-		if (key57 == 1) {
+		if (PlayerPrefs.GetInt("KEY_YOHANE", 0) == 1) {
 			yohane_In=1;
 		}
-		int key58 = PlayerPrefs.GetInt("KEY_KAMI", 0);
-		if (key58 == 1) {
+		if (PlayerPrefs.GetInt("KEY_KAMI", 0) == 1) {
 			kami_In=1;
 		}
-		int key59 = PlayerPrefs.GetInt("KEY_TAIMATU1", 0);
-		if (key59 == 1) {
+		if (PlayerPrefs.GetInt("KEY_TAIMATU1", 0) == 1) {
 			taimatu1_In=1;
 		}
-		int key60 = PlayerPrefs.GetInt("KEY_TAIMATU2", 0);
-		if (key60 == 1) {
+		if (PlayerPrefs.GetInt("KEY_TAIMATU2", 0) == 1) {
 			taimatu2_In=1;
 		}
-		int key61 = PlayerPrefs.GetInt("KEY_TAIMATU3", 0);
-		if (key61 == 1) {
+		if (PlayerPrefs.GetInt("KEY_TAIMATU3", 0) == 1) {
 			taimatu3_In=1;
 		}
 		
