@@ -1,4 +1,4 @@
-// The start: does Unity's part and no more. It loads the room, sends Start, then runs one frame
+// Does Unity's part and no more: it loads the room, sends Start, then runs one frame
 // after each button press or inspector change named on the command line and prints the screen.
 using System;
 using System.Collections.Generic;
